@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using OptionsFileEditorViewer;
+using static ObleZa.SilentHunter5.OptionsFileEditorViewer;
 
 namespace ObleZa.SilentHunter5
 {
@@ -44,33 +44,33 @@ namespace ObleZa.SilentHunter5
             InitializeComponent();
 
 		    this.option = optionpassed;
-		    this.lblOptionNametxt.Text        = OptionsFileEditorViewer.OptionsFileEditorViewer.GetMenuTextEntry(1518);
-		    this.lblOptionDescriptionTxt.Text = OptionsFileEditorViewer.OptionsFileEditorViewer.GetMenuTextEntry(1519);
-		    this.lblOptionValueTxt.Text       = OptionsFileEditorViewer.OptionsFileEditorViewer.GetMenuTextEntry(1520);
-		    this.lblDefaultValueTxt.Text      = OptionsFileEditorViewer.OptionsFileEditorViewer.GetMenuTextEntry(1521);
-		    this.btnAccept.Text               = OptionsFileEditorViewer.OptionsFileEditorViewer.GetMenuTextEntry(1522);
-		    this.btnCancel.Text               = OptionsFileEditorViewer.OptionsFileEditorViewer.GetMenuTextEntry(1523);
-		    this.lblEnabled.Text              = OptionsFileEditorViewer.OptionsFileEditorViewer.GetMenuTextEntry(1503);
-		    this.lblKey.Text                  = OptionsFileEditorViewer.OptionsFileEditorViewer.GetMenuTextEntry(1505);
-		    this.lblShiftRequired.Text        = OptionsFileEditorViewer.OptionsFileEditorViewer.GetMenuTextEntry(1506);
-		    this.lblCtrlRequired.Text         = OptionsFileEditorViewer.OptionsFileEditorViewer.GetMenuTextEntry(1510);
-		    this.lblAltRequired.Text          = OptionsFileEditorViewer.OptionsFileEditorViewer.GetMenuTextEntry(1511);
-		    this.lblHandled.Text              = OptionsFileEditorViewer.OptionsFileEditorViewer.GetMenuTextEntry(1512);
+		    this.lblOptionNametxt.Text        = OptionsFileEditorViewer.GetMenuTextEntry(1518);
+		    this.lblOptionDescriptionTxt.Text = OptionsFileEditorViewer.GetMenuTextEntry(1519);
+		    this.lblOptionValueTxt.Text       = OptionsFileEditorViewer.GetMenuTextEntry(1520);
+		    this.lblDefaultValueTxt.Text      = OptionsFileEditorViewer.GetMenuTextEntry(1521);
+		    this.btnAccept.Text               = OptionsFileEditorViewer.GetMenuTextEntry(1522);
+		    this.btnCancel.Text               = OptionsFileEditorViewer.GetMenuTextEntry(1523);
+		    this.lblEnabled.Text              = OptionsFileEditorViewer.GetMenuTextEntry(1503);
+		    this.lblKey.Text                  = OptionsFileEditorViewer.GetMenuTextEntry(1505);
+		    this.lblShiftRequired.Text        = OptionsFileEditorViewer.GetMenuTextEntry(1506);
+		    this.lblCtrlRequired.Text         = OptionsFileEditorViewer.GetMenuTextEntry(1510);
+		    this.lblAltRequired.Text          = OptionsFileEditorViewer.GetMenuTextEntry(1511);
+		    this.lblHandled.Text              = OptionsFileEditorViewer.GetMenuTextEntry(1512);
 		    this.lbEnabled.Items.Clear();
-		    this.lbEnabled.Items.Add(OptionsFileEditorViewer.OptionsFileEditorViewer.GetMenuTextEntry(1508));
-		    this.lbEnabled.Items.Add(OptionsFileEditorViewer.OptionsFileEditorViewer.GetMenuTextEntry(1507));
+		    this.lbEnabled.Items.Add(OptionsFileEditorViewer.GetMenuTextEntry(1508));
+		    this.lbEnabled.Items.Add(OptionsFileEditorViewer.GetMenuTextEntry(1507));
 		    this.lbShiftRequired.Items.Clear();
-		    this.lbShiftRequired.Items.Add(OptionsFileEditorViewer.OptionsFileEditorViewer.GetMenuTextEntry(1508));
-		    this.lbShiftRequired.Items.Add(OptionsFileEditorViewer.OptionsFileEditorViewer.GetMenuTextEntry(1507));
+		    this.lbShiftRequired.Items.Add(OptionsFileEditorViewer.GetMenuTextEntry(1508));
+		    this.lbShiftRequired.Items.Add(OptionsFileEditorViewer.GetMenuTextEntry(1507));
 		    this.lbCtrlRequired.Items.Clear();
-		    this.lbCtrlRequired.Items.Add(OptionsFileEditorViewer.OptionsFileEditorViewer.GetMenuTextEntry(1508));
-		    this.lbCtrlRequired.Items.Add(OptionsFileEditorViewer.OptionsFileEditorViewer.GetMenuTextEntry(1507));
+		    this.lbCtrlRequired.Items.Add(OptionsFileEditorViewer.GetMenuTextEntry(1508));
+		    this.lbCtrlRequired.Items.Add(OptionsFileEditorViewer.GetMenuTextEntry(1507));
 		    this.lbAltRequired.Items.Clear();
-		    this.lbAltRequired.Items.Add(OptionsFileEditorViewer.OptionsFileEditorViewer.GetMenuTextEntry(1508));
-		    this.lbAltRequired.Items.Add(OptionsFileEditorViewer.OptionsFileEditorViewer.GetMenuTextEntry(1507));
+		    this.lbAltRequired.Items.Add(OptionsFileEditorViewer.GetMenuTextEntry(1508));
+		    this.lbAltRequired.Items.Add(OptionsFileEditorViewer.GetMenuTextEntry(1507));
 		    this.lbHandled.Items.Clear();
-		    this.lbHandled.Items.Add(OptionsFileEditorViewer.OptionsFileEditorViewer.GetMenuTextEntry(1508));
-		    this.lbHandled.Items.Add(OptionsFileEditorViewer.OptionsFileEditorViewer.GetMenuTextEntry(1507));
+		    this.lbHandled.Items.Add(OptionsFileEditorViewer.GetMenuTextEntry(1508));
+		    this.lbHandled.Items.Add(OptionsFileEditorViewer.GetMenuTextEntry(1507));
 
 		    this.lblOptionName.Text                   = this.option.option;
 		    this.lblOptionDescription.Text            = this.option.description;
@@ -80,13 +80,13 @@ namespace ObleZa.SilentHunter5
 		    this.lblOptionValue.Text                  = this.option.optionvalue;
 		    if (this.option.hotkey.enabled) { this.lbEnabled.SelectedIndex = 0; }
 		     else                           { this.lbEnabled.SelectedIndex = 1; }
-		    foreach (string s in OptionsFileEditorViewer.OptionsFileEditorViewer.hotkeykeys)
+		    foreach (string s in OptionsFileEditorViewer.hotkeykeys)
 		     {  
 			     if (s.ToLower() != "none") { this.lbKey.Items.Add(s); }
 		     }
-		    for (int n = 0; n < OptionsFileEditorViewer.OptionsFileEditorViewer.hotkeykeys.Count; n++)
+		    for (int n = 0; n < OptionsFileEditorViewer.hotkeykeys.Count; n++)
 		     {
-			     if (this.option.hotkey.key == OptionsFileEditorViewer.OptionsFileEditorViewer.hotkeykeys[n])
+			     if (this.option.hotkey.key == OptionsFileEditorViewer.hotkeykeys[n])
 			     {  
 				     this.lbKey.SelectedIndex = n - 1;
 				     break;
@@ -116,7 +116,7 @@ namespace ObleZa.SilentHunter5
 		                     else if (this.loadedhotkey.altrequired == enumhotkeyrequires.falses)    { alt   = "False"; }
 		    this.newoptionvalue = this.loadedhotkey.enabled.ToString() + @",MenuKeyManagerWrapper.Keys." + this.loadedhotkey.key + "," + shift + "," + ctrl + "," + alt + "," +
 		     this.loadedhotkey.handled.ToString() + "";
-		    this.message = string.Format(OptionsFileEditorViewer.OptionsFileEditorViewer.GetMenuTextEntry(590),
+		    this.message = string.Format(OptionsFileEditorViewer.GetMenuTextEntry(590),
 		     this.option.category, this.option.option, this.option.optionvalue, this.newoptionvalue);
 		    this.option.optionvalue   = this.newoptionvalue;
 		    this.option.hotkey        = this.loadedhotkey;
@@ -140,7 +140,7 @@ namespace ObleZa.SilentHunter5
 		{
 		    if (this.loadedhotkey != null)
 		     {  
-		         if ((string)(this.lbEnabled.SelectedItem) == OptionsFileEditorViewer.OptionsFileEditorViewer.GetMenuTextEntry(1507)) { this.loadedhotkey.enabled = false; }
+		         if ((string)(this.lbEnabled.SelectedItem) == OptionsFileEditorViewer.GetMenuTextEntry(1507)) { this.loadedhotkey.enabled = false; }
 			     else                                                                            { this.loadedhotkey.enabled = true;  }
 		         this.btnAccept.Enabled = this.CheckLoadedHotKeyChanged();
 		     }
@@ -158,7 +158,7 @@ namespace ObleZa.SilentHunter5
 		    if (this.loadedhotkey != null)
 		     {  
 		         string res = (string)(this.lbShiftRequired.SelectedItem);
-		         if (res == OptionsFileEditorViewer.OptionsFileEditorViewer.GetMenuTextEntry(1508)) { this.loadedhotkey.shiftrequired = enumhotkeyrequires.trues; }
+		         if (res == OptionsFileEditorViewer.GetMenuTextEntry(1508)) { this.loadedhotkey.shiftrequired = enumhotkeyrequires.trues; }
 			     else                                          { this.loadedhotkey.shiftrequired = enumhotkeyrequires.falses;  }
 		         this.btnAccept.Enabled = this.CheckLoadedHotKeyChanged();
 		     }
@@ -168,7 +168,7 @@ namespace ObleZa.SilentHunter5
 		    if (this.loadedhotkey != null)
 		     {  
 		         string res = (string)(this.lbCtrlRequired.SelectedItem);
-		         if (res == OptionsFileEditorViewer.OptionsFileEditorViewer.GetMenuTextEntry(1508)) { this.loadedhotkey.ctrlrequired = enumhotkeyrequires.trues; }
+		         if (res == OptionsFileEditorViewer.GetMenuTextEntry(1508)) { this.loadedhotkey.ctrlrequired = enumhotkeyrequires.trues; }
 			     else                                          { this.loadedhotkey.ctrlrequired = enumhotkeyrequires.falses;  }
 		         this.btnAccept.Enabled = this.CheckLoadedHotKeyChanged();
 		     }
@@ -178,7 +178,7 @@ namespace ObleZa.SilentHunter5
 		    if (this.loadedhotkey != null)
 		     {  
 		         string res = (string)(this.lbAltRequired.SelectedItem);
-		         if (res == OptionsFileEditorViewer.OptionsFileEditorViewer.GetMenuTextEntry(1508)) { this.loadedhotkey.altrequired = enumhotkeyrequires.trues; }
+		         if (res == OptionsFileEditorViewer.GetMenuTextEntry(1508)) { this.loadedhotkey.altrequired = enumhotkeyrequires.trues; }
 			     else                                          { this.loadedhotkey.altrequired = enumhotkeyrequires.falses;  }
 		         this.btnAccept.Enabled = this.CheckLoadedHotKeyChanged();
 		     }
@@ -187,7 +187,7 @@ namespace ObleZa.SilentHunter5
 		{
 		    if (this.loadedhotkey != null)
 		     {  
-		         if ((string)(this.lbHandled.SelectedItem) == OptionsFileEditorViewer.OptionsFileEditorViewer.GetMenuTextEntry(1507)) { this.loadedhotkey.handled = false; }
+		         if ((string)(this.lbHandled.SelectedItem) == OptionsFileEditorViewer.GetMenuTextEntry(1507)) { this.loadedhotkey.handled = false; }
 			     else                                                                           { this.loadedhotkey.handled = true;  }
 		         this.btnAccept.Enabled = this.CheckLoadedHotKeyChanged();
 		     }

@@ -2689,7 +2689,7 @@ namespace ObleZa.SilentHunter5
 
         private bool ReadCfgFile()
         {
-            string[] exesplits = Application.ExecutablePath.Split(new char[] { '\\' });
+            string[] exesplits = Application.ExecutablePath.Split(new char[] { '\\', '/' });
             string cfgfilename = exesplits[exesplits.Length - 1];
             cfgfilename = cfgfilename.Remove(cfgfilename.LastIndexOf('.'));
             cfgfilename += ".cfg";
@@ -2738,7 +2738,7 @@ namespace ObleZa.SilentHunter5
                 return false;
             }
             sr = new StreamReader(fs);
-            List<string> lines = sr.ReadToEnd().Split('\r').ToList();
+            List<string> lines = sr.ReadToEnd().Split('\r', '\n').ToList();
             sr.Close();
             for (int i = 0; i < lines.Count; i++)
             {
