@@ -703,10 +703,7 @@ namespace ObleZa.SilentHunter5
             }
 
             sw = new StreamWriter(filestream);
-            foreach (string line in contents)
-            {
-                sw.WriteLine(line);
-            }
+            sw.Write(string.Join(Environment.NewLine, contents));
             sw.Close();
 
             if (enablesnorkel)
@@ -870,6 +867,7 @@ namespace ObleZa.SilentHunter5
             }
 
             this.languagepackpathinuse = this.languagepackinuse;
+            SetCfgFileEntry(cfglanguagepackinuse, new List<string> { this.languagepackpathinuse });
             this.languagepackinuse += @"\languagepack.txt";
 
             if (!this.BuildMenuEntries())
@@ -1028,6 +1026,7 @@ namespace ObleZa.SilentHunter5
             sr = new StreamReader(file);
             OptionsFileOption option = null;
             List<string> commentstoignore = new List<string>() { "#;" };
+            using (sr)
             while (sr.Peek() > 0 && !this.optionsfileendreached)
             {
                 Application.DoEvents();
@@ -3130,11 +3129,7 @@ namespace ObleZa.SilentHunter5
                 return false;
             }
 
-            foreach (string outstring in outstrings)
-            {
-                Application.DoEvents();
-                writefile.WriteLine(outstring);
-            }
+            writefile.Write(string.Join(Environment.NewLine, outstrings));
             writefile.Close();
             return true;
         }

@@ -88,6 +88,8 @@ namespace ObleZa.SilentHunter5
             base.Controls.Add(this.btnCancel);
             base.Controls.Add(this.btnAccept);
             this.FormBorderStyle = FormBorderStyle.Fixed3D;
+            this.MaximumSize = new Size(310, 253);
+            this.MinimumSize = new Size(310, 253);
             base.Name = "SelectHelp";
             this.ShowIcon = false;
             this.ShowInTaskbar = false;

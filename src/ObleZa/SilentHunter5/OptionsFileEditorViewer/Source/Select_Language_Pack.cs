@@ -100,6 +100,8 @@ namespace ObleZa.SilentHunter5
             base.Controls.Add(this.btnCancel);
             base.Controls.Add(this.btnOK);
             this.FormBorderStyle = FormBorderStyle.Fixed3D;
+            this.MaximumSize = new Size(310, 253);
+            this.MinimumSize = new Size(310, 253);
             base.Name = "SelectLanguagePack";
             this.ShowIcon = false;
             this.ShowInTaskbar = false;
