@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -31,6 +32,8 @@ public class EditDialogTests
             + Entry(7, "ToggleClock", "", "[True,MenuKeyManagerWrapper.Keys.C,False,True,None,True]")
             + Entry(10, "Flags", string.Join(",", Enumerable.Range(0, 32).Select(i => "B" + i)), "0x00000005")
             + Entry(11, "Menus", "", "[1,2]")
+            + Entry(8, "OldClock", "", "True")
+            + Entry(9, "ClockColour", "", "0xFF0000FF")
             + "#END USER OPTIONS\nprint(\"kept\")\n");
         OptionsFileEditorViewer viewer = Ui.NewViewer(dir, "LastMenuTXT=" + menu + "\n");
         using (MessageBoxes boxes = new MessageBoxes())
@@ -295,6 +298,47 @@ public class EditDialogTests
         Assert.True(option.modified);
         Assert.Equal("1,2,3 (Periscope, Hydrophone, Radio)", Shown(viewer, "Menus"));
         Assert.Equal(new[] { "Menus", "[1,2,3]" }, option.GetWriteFileEntry());
+    }
+
+    [Fact]
+    public void ColourDialogShowsTheRgbaValueAndAcceptsAnotherColourSavedOpaque()
+    {
+        OptionsFileEditorViewer viewer = OpenOptions();
+        Color shown = Color.Empty;
+        Option option = Edit<Form>(viewer, "ClockColour", form =>
+        {
+            ColorDialog dlg = (ColorDialog)Ui.Get(form, "owner");
+            shown = dlg.Color;
+            dlg.Color = Color.Blue;
+            Ui.Call(dlg, "OnClickOkButton", dlg, EventArgs.Empty);
+        });
+        Assert.Equal(Color.FromArgb(255, 255, 0, 0).ToArgb(), shown.ToArgb());
+        Assert.Equal("0x0000FFFF", option.optionvalue);
+        Assert.True(option.modified);
+        Assert.Equal("0x0000FFFF", Shown(viewer, "ClockColour"));
+
+        string path = (string)Ui.Get(viewer, "optionsfilepath");
+        using (new MessageBoxes())
+        {
+            Ui.Call(viewer, "SaveCore", path);
+        }
+        Assert.Contains("ClockColour=0x0000FFFF", File.ReadAllLines(path));
+        Assert.DoesNotContain("ClockColour=0xFF0000FF", File.ReadAllLines(path));
+    }
+
+    [Fact]
+    public void DisabledOptionOnlyShowsItsDescriptionAndValue()
+    {
+        OptionsFileEditorViewer viewer = OpenOptions();
+        TreeNode value = Node(viewer, "OldClock").Nodes[0];
+        using (MessageBoxes boxes = new MessageBoxes())
+        {
+            Ui.Call(viewer, "TreeNodeOption_MouseDoubleClick", value.TreeView, new TreeNodeMouseClickEventArgs(value, MouseButtons.Left, 2, 0, 0));
+            Assert.Equal(string.Format(OptionsFileEditorViewer.GetMenuTextEntry(591), "OldClock option", "True"), Assert.Single(boxes.Texts));
+        }
+        Option option = Find(viewer, "OldClock");
+        Assert.Equal("True", option.optionvalue);
+        Assert.False(option.modified);
     }
 
     [Fact]

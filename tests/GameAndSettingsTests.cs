@@ -236,15 +236,27 @@ public class GameAndSettingsTests
         Assert.True(Ui.Menu(viewer, "tsmiHelp").Enabled);
         List<string> listed = null;
         string title = null;
+        Exception failure = null;
         Ui.OnDialog<SelectHelp>(dlg =>
         {
             listed = ((ListBox)Ui.Get(dlg, "lbHelp")).Items.Cast<string>().ToList();
             title = dlg.Text;
-            Ui.Call(dlg, "btnCancel_Click", dlg, EventArgs.Empty);
+            try
+            {
+                ((ListBox)Ui.Get(dlg, "lbHelp")).SelectedIndex = 0;
+                Ui.Call(dlg, "btnAccept_Click", dlg, EventArgs.Empty);
+            }
+            catch (Exception e)
+            {
+                failure = e;
+                dlg.DialogResult = DialogResult.Abort;
+            }
         });
-        using (new MessageBoxes())
+        using (MessageBoxes boxes = new MessageBoxes())
         {
             Ui.Call(viewer, "tsmiHelp_Click", viewer, EventArgs.Empty);
+            Assert.Null(failure);
+            Assert.Equal(new[] { File.ReadAllText(Path.Combine(Ui.English, "Help", "Help.txt")) }, boxes.Texts);
         }
 
         Assert.Equal(new List<string> { "Help.txt" }, listed);

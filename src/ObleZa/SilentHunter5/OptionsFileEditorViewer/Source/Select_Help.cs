@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
@@ -32,7 +31,7 @@ namespace ObleZa.SilentHunter5
         }
         private void btnAccept_Click(object sender, EventArgs e)
         {
-            Process.Start(this.helpfiles[this.lbHelp.SelectedIndex]);
+            MessageBox.Show(File.ReadAllText(this.helpfiles[this.lbHelp.SelectedIndex]), this.Text);
             base.DialogResult = DialogResult.OK;
         }
         private void btnCancel_Click(object sender, EventArgs e)
