@@ -1,7 +1,9 @@
 using System;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using ObleZa.SilentHunter5;
 using Xunit;
@@ -168,18 +170,41 @@ public class EditDialogTests
         Assert.Equal("7", Shown(viewer, "ClockSize"));
     }
 
+    private static void CommaCulture(Action act)
+    {
+        CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+        Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+        try
+        {
+            act();
+        }
+        finally
+        {
+            Thread.CurrentThread.CurrentCulture = culture;
+        }
+    }
+
     [Fact]
     public void FloatDialogAcceptsAValueKeptWithTwoDecimals()
     {
+        CommaCulture(FloatDialogAcceptsAValue);
+    }
+
+    private static void FloatDialogAcceptsAValue()
+    {
         OptionsFileEditorViewer viewer = OpenOptions();
         bool enabled = false;
+        bool unchangedenabled = true;
         Option option = Edit<EditFloatOption>(viewer, "Zoom", dlg =>
         {
+            ((TextBox)Ui.Get(dlg, "tbFloat")).Text = "1.5";
+            unchangedenabled = AcceptEnabled(dlg);
             ((TextBox)Ui.Get(dlg, "tbFloat")).Text = "2.5";
             Ui.Call(dlg, "tbFloat_Leave", dlg, EventArgs.Empty);
             enabled = AcceptEnabled(dlg);
             Accept(dlg);
         });
+        Assert.False(unchangedenabled);
         Assert.True(enabled);
         Assert.Equal("2.50", option.optionvalue);
         Assert.True(option.modified);
@@ -344,6 +369,11 @@ public class EditDialogTests
     [Fact]
     public void FloatDialogRefusesNonNumbersAndValuesOutsideMinMax()
     {
+        CommaCulture(FloatDialogRefuses);
+    }
+
+    private static void FloatDialogRefuses()
+    {
         Option option = Find(OpenOptions(), "Zoom");
         EditFloatOption dlg = new EditFloatOption(ref option);
         string nan = OptionsFileEditorViewer.GetMenuTextEntry(634);
@@ -351,6 +381,7 @@ public class EditDialogTests
         Refused(dlg, "tbFloat", "0.5", string.Format(OptionsFileEditorViewer.GetMenuTextEntry(635), "1.00"));
         Refused(dlg, "tbFloat", "5.5", string.Format(OptionsFileEditorViewer.GetMenuTextEntry(636), "5.00"));
         Assert.Equal("1.50", option.optionvalue);
+        Assert.Equal("1.50", ((Label)Ui.Get(dlg, "lblDefaultValue")).Text);
         Assert.Equal("1.50", Ui.Get(dlg, "newoptionvalue"));
         Assert.False(option.modified);
     }

@@ -190,6 +190,15 @@ public class OptionsFileTests
         Assert.Contains("ClockSize=9", File.ReadAllLines(path));
         Assert.DoesNotContain("ClockSize=7", File.ReadAllLines(path));
         Assert.False(size.modified);
+
+        size.optionvalue = "8";
+        using (File.Open(path, FileMode.Open, FileAccess.ReadWrite, FileShare.None))
+        using (MessageBoxes boxes = new MessageBoxes(DialogResult.Yes))
+        {
+            Ui.Call(viewer, "tsmiFileSave_Click", null, EventArgs.Empty);
+            Assert.Contains(string.Format(OptionsFileEditorViewer.GetMenuTextEntry(527), path), boxes.Texts.Last());
+        }
+        Assert.True(size.modified);
     }
 
     [Fact]

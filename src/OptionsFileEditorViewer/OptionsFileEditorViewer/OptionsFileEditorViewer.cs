@@ -726,7 +726,10 @@ namespace ObleZa.SilentHunter5
                 return;
             }
 
-            SaveCore(this.optionsfilepath);
+            if (!SaveCore(this.optionsfilepath))
+            {
+                return;
+            }
 
             foreach (string category in this.dictoptions.Keys)
             {
@@ -757,7 +760,7 @@ namespace ObleZa.SilentHunter5
             SaveCore(file.FileName);
         }
 
-        private void SaveCore(string filename)
+        private bool SaveCore(string filename)
         {
             this.ShowInformationWindow(string.Format(GetMenuTextEntry(524), filename), true);
             DisplayMessage(enumdisplaymessage.statustrace, 0, string.Format(GetMenuTextEntry(525), filename), "", false);
@@ -777,7 +780,8 @@ namespace ObleZa.SilentHunter5
             }
 
             List<string> comments = new List<string>() { "#", "#;" };
-            if (WriteEntriesInFile(filename, this.optionfilecontents, modifiedentries, comments))
+            bool saved = WriteEntriesInFile(filename, this.optionfilecontents, modifiedentries, comments);
+            if (saved)
             {
                 DisplayMessage(enumdisplaymessage.messageboxstatus, 0, string.Format(GetMenuTextEntry(526), filename), "", false);
             }
@@ -787,6 +791,7 @@ namespace ObleZa.SilentHunter5
             }
 
             this.ShowInformationWindow("", false);
+            return saved;
         }
 
         private void tsmiFileReportsHotKeys_Click(object sender, EventArgs e)
@@ -1136,7 +1141,7 @@ namespace ObleZa.SilentHunter5
                                     DisplayMessage(enumdisplaymessage.messageboxstatus, 0, string.Format(GetMenuTextEntry(540), instring), GetMenuTextEntry(100), true, linenumber);
                                     return false;
                                 }
-                                minvalue = valuef.ToString("F2");
+                                minvalue = valuef.ToString("F2", usculture);
                             }
                             else if (type == enumoptiontype.ints)
                             {
@@ -1217,7 +1222,7 @@ namespace ObleZa.SilentHunter5
                                     DisplayMessage(enumdisplaymessage.messageboxstatus, 0, string.Format(GetMenuTextEntry(548), instring), GetMenuTextEntry(100), true, linenumber);
                                     return false;
                                 }
-                                maxvalue = valuef.ToString("F2");
+                                maxvalue = valuef.ToString("F2", usculture);
                             }
                             else if (type == enumoptiontype.ints)
                             {
@@ -1444,7 +1449,7 @@ namespace ObleZa.SilentHunter5
                     try
                     {
                         float temp1 = Convert.ToSingle(optionvalue, usculture);
-                        optionvalue = temp1.ToString("F2");
+                        optionvalue = temp1.ToString("F2", usculture);
                     }
                     catch
                     {
@@ -1454,7 +1459,7 @@ namespace ObleZa.SilentHunter5
                     try
                     {
                         float temp1 = Convert.ToSingle(defaultvalue, usculture);
-                        defaultvalue = temp1.ToString("F2");
+                        defaultvalue = temp1.ToString("F2", usculture);
                     }
                     catch
                     {
@@ -3908,7 +3913,7 @@ namespace ObleZa.SilentHunter5
                 }
                 if (type == enumoptiontype.floats)
                 {
-                    float value = Convert.ToSingle(optionvalue.Trim());
+                    float value = Convert.ToSingle(optionvalue.Trim(), usculture);
                     return new string[] { option.Trim(), value.ToString("F2", usculture).Trim() };
                 }
                 if (type == enumoptiontype.hotkey)

@@ -88,7 +88,7 @@ namespace ObleZa.SilentHunter5
                 }
                 else
                 {
-                    this.btnAccept.Enabled = (Convert.ToSingle(this.tbFloat.Text, this.usculture).ToString("F2") != this.loadedoptionvalue);
+                    this.btnAccept.Enabled = (Convert.ToSingle(this.tbFloat.Text, this.usculture).ToString("F2", this.usculture) != this.loadedoptionvalue);
                 }
             }
             catch
@@ -103,7 +103,7 @@ namespace ObleZa.SilentHunter5
             try
             {
                 float num = Convert.ToSingle(this.tbFloat.Text, this.usculture);
-                if (this.option.min != "" && num < Convert.ToSingle(this.option.min))
+                if (this.option.min != "" && num < Convert.ToSingle(this.option.min, this.usculture))
                 {
                     MessageBox.Show(string.Format(OptionsFileEditorViewer.GetMenuTextEntry(635u), this.option.min), OptionsFileEditorViewer.GetMenuTextEntry(100u), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     this.btnAccept.Enabled = false;
@@ -111,7 +111,7 @@ namespace ObleZa.SilentHunter5
                 }
                 else
                 {
-                    if (this.option.max != "" && num > Convert.ToSingle(this.option.max))
+                    if (this.option.max != "" && num > Convert.ToSingle(this.option.max, this.usculture))
                     {
                         MessageBox.Show(string.Format(OptionsFileEditorViewer.GetMenuTextEntry(636u), this.option.max), OptionsFileEditorViewer.GetMenuTextEntry(100u), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         this.btnAccept.Enabled = false;
@@ -119,7 +119,7 @@ namespace ObleZa.SilentHunter5
                     }
                     else
                     {
-                        this.newoptionvalue = num.ToString("F2");
+                        this.newoptionvalue = num.ToString("F2", this.usculture);
                     }
                 }
             }
