@@ -158,7 +158,7 @@ public class GameAndSettingsTests
         Ui.Call(first, "OptionsFileEditorViewer_ResizeEnd", first, EventArgs.Empty);
         using (new MessageBoxes())
         {
-            Ui.Call(first, "OptionsSetter_FormClosing", first, new FormClosingEventArgs(CloseReason.UserClosing, false));
+            Ui.Call(first, "OptionsFileEditorViewer_FormClosing", first, new FormClosingEventArgs(CloseReason.UserClosing, false));
         }
 
         Environment.CurrentDirectory = dir;

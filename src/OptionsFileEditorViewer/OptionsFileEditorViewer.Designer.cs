@@ -143,7 +143,7 @@ namespace ObleZa.SilentHunter5 {
             this.tsmiFileOpen.Size = new System.Drawing.Size(214, 22);
             this.tsmiFileOpen.Text = "&Open";
             this.tsmiFileOpen.ToolTipText = "Opens an options file for configuration";
-            this.tsmiFileOpen.Click += new System.EventHandler(this.tsmi_File_Open_Click);
+            this.tsmiFileOpen.Click += new System.EventHandler(this.tsmiFileOpen_Click);
             // 
             // tsmiFileOpenEllipse
             // 
@@ -172,7 +172,7 @@ namespace ObleZa.SilentHunter5 {
             this.tsmiFileSetPathToMenuTXT.Name = "tsmiFileSetPathToMenuTXT";
             this.tsmiFileSetPathToMenuTXT.Size = new System.Drawing.Size(214, 22);
             this.tsmiFileSetPathToMenuTXT.Text = "Set &path to menu.txt...";
-            this.tsmiFileSetPathToMenuTXT.Click += new System.EventHandler(this.tsmiFileSetPAthToMenuTXT_Click);
+            this.tsmiFileSetPathToMenuTXT.Click += new System.EventHandler(this.tsmiFileSetPathToMenuTXT_Click);
             // 
             // tsmiFileSetSH5InstallPath
             // 
@@ -213,7 +213,7 @@ namespace ObleZa.SilentHunter5 {
             this.tsmiFileExit.Size = new System.Drawing.Size(214, 22);
             this.tsmiFileExit.Text = "&Exit";
             this.tsmiFileExit.ToolTipText = "Exits the application";
-            this.tsmiFileExit.Click += new System.EventHandler(this.tsmi_File_Exit_Click);
+            this.tsmiFileExit.Click += new System.EventHandler(this.tsmiFileExit_Click);
             // 
             // tsmiEdit
             // 
@@ -371,7 +371,7 @@ namespace ObleZa.SilentHunter5 {
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Load += new System.EventHandler(this.OptionsFileEditorViewer_Load);
             this.Shown += new System.EventHandler(this.OptionsFileEditorViewer_Shown);
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.OptionsSetter_FormClosing);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.OptionsFileEditorViewer_FormClosing);
             this.ResizeEnd += new System.EventHandler(this.OptionsFileEditorViewer_ResizeEnd);
             this.menuStrip1.ResumeLayout(false);
             this.menuStrip1.PerformLayout();

@@ -181,7 +181,7 @@ namespace ObleZa.SilentHunter5
                     Application.Exit();
                 }
 
-                languagepackinuse += @"\languagepack.txt";
+                languagepackinuse += @"\" + clanguagepackfilename;
 
                 if (!BuildMenuEntries())
                 {
@@ -201,7 +201,7 @@ namespace ObleZa.SilentHunter5
             }
         }
 
-        private void OptionsSetter_FormClosing(object sender, FormClosingEventArgs e)
+        private void OptionsFileEditorViewer_FormClosing(object sender, FormClosingEventArgs e)
         {
             WriteCfgFile();
 
@@ -269,7 +269,7 @@ namespace ObleZa.SilentHunter5
             this.tsmiHelp.Enabled = this.LanguagePackHasHelp();
         }
 
-        private void tsmi_File_Open_Click(object sender, EventArgs e)
+        private void tsmiFileOpen_Click(object sender, EventArgs e)
         {
             OpenFileDialog file = new OpenFileDialog();
             file.Filter = "RALSADEX option file|" + this.TDWoptionsfilename;
@@ -437,7 +437,7 @@ namespace ObleZa.SilentHunter5
             this.optionfilecontents = null;
         }
 
-        private void tsmiFileSetPAthToMenuTXT_Click(object sender, EventArgs e)
+        private void tsmiFileSetPathToMenuTXT_Click(object sender, EventArgs e)
         {
             OpenFileDialog file = new OpenFileDialog();
             file.AddExtension = true;
@@ -850,7 +850,7 @@ namespace ObleZa.SilentHunter5
             }
         }
 
-        private void tsmi_File_Exit_Click(object sender, EventArgs e)
+        private void tsmiFileExit_Click(object sender, EventArgs e)
         {
             Application.Exit();
         }
@@ -873,7 +873,7 @@ namespace ObleZa.SilentHunter5
 
             this.languagepackpathinuse = this.languagepackinuse;
             SetCfgFileEntry(cfglanguagepackinuse, new List<string> { this.languagepackpathinuse });
-            this.languagepackinuse += @"\languagepack.txt";
+            this.languagepackinuse += @"\" + clanguagepackfilename;
 
             if (!this.BuildMenuEntries())
             {
@@ -1038,7 +1038,7 @@ namespace ObleZa.SilentHunter5
                 string instring = "";
                 string category = "";
                 string description = "";
-                string option_ = "";
+                string optionname = "";
                 string optionvalue = "";
                 string minvalue = "";
                 string maxvalue = "";
@@ -1373,7 +1373,7 @@ namespace ObleZa.SilentHunter5
                     return false;
                 }
 
-                option_ = splits[0].Trim();
+                optionname = splits[0].Trim();
                 optionvalue = splits[1].Trim();
 
                 if (optionvalue.Contains('#'))
@@ -1653,7 +1653,7 @@ namespace ObleZa.SilentHunter5
                 {
                     dictoptions[category] = new List<OptionsFileOption>();
                 }
-                option = new OptionsFileOption(category, type, description, option_, optionvalue, ref values, defaultvalue, minvalue, maxvalue, ref hotkey, ref defaulthotkey);
+                option = new OptionsFileOption(category, type, description, optionname, optionvalue, ref values, defaultvalue, minvalue, maxvalue, ref hotkey, ref defaulthotkey);
                 dictoptions[category].Add(option);
             }
 
