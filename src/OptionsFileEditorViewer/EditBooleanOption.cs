@@ -43,33 +43,27 @@ namespace ObleZa.SilentHunter5
         {
             this.InitializeComponent();
             this.option = optionpassed;
-            this.lblOptionNametxt.Text = OptionsFileEditorViewer.GetMenuTextEntry(1518u);
-            this.lblOptionDescriptionTxt.Text = OptionsFileEditorViewer.GetMenuTextEntry(1519u);
-            this.lblOptionValueTxt.Text = OptionsFileEditorViewer.GetMenuTextEntry(1520u);
-            this.lblDefaultValueTxt.Text = OptionsFileEditorViewer.GetMenuTextEntry(1521u);
-            this.btnAccept.Text = OptionsFileEditorViewer.GetMenuTextEntry(1522u);
-            this.btnCancel.Text = OptionsFileEditorViewer.GetMenuTextEntry(1523u);
-            this.lblSelectNewValue.Text = OptionsFileEditorViewer.GetMenuTextEntry(1560u);
+            this.lblOptionNametxt.Text = OptionsFileEditorViewer.GetMenuTextEntry(1518);
+            this.lblOptionDescriptionTxt.Text = OptionsFileEditorViewer.GetMenuTextEntry(1519);
+            this.lblOptionValueTxt.Text = OptionsFileEditorViewer.GetMenuTextEntry(1520);
+            this.lblDefaultValueTxt.Text = OptionsFileEditorViewer.GetMenuTextEntry(1521);
+            this.btnAccept.Text = OptionsFileEditorViewer.GetMenuTextEntry(1522);
+            this.btnCancel.Text = OptionsFileEditorViewer.GetMenuTextEntry(1523);
+            this.lblSelectNewValue.Text = OptionsFileEditorViewer.GetMenuTextEntry(1560);
             this.lblOptionName.Text = this.option.option;
             this.lblOptionDescription.Text = this.option.description;
             this.newoptionvalue = this.option.optionvalue;
             this.loadedoptionvalue = this.option.optionvalue;
             this.lblDefaultValue.Text = this.option.defaultvalue;
             this.lblOptionValue.Text = this.option.optionvalue;
-            this.cbBoolean.Items.Add(OptionsFileEditorViewer.GetMenuTextEntry(1508u));
-            this.cbBoolean.Items.Add(OptionsFileEditorViewer.GetMenuTextEntry(1507u));
+            this.cbBoolean.Items.Add(OptionsFileEditorViewer.GetMenuTextEntry(1508));
+            this.cbBoolean.Items.Add(OptionsFileEditorViewer.GetMenuTextEntry(1507));
             this.cbBoolean.SelectedIndex = (this.option.optionvalue == "True") ? 0 : 1;
             this.cbBoolean.Focus();
         }
         private void btnAccept_Click(object sender, EventArgs e)
         {
-            this.message = string.Format(OptionsFileEditorViewer.GetMenuTextEntry(590u), new object[]
-            {
-                this.option.category,
-                this.option.option,
-                this.option.optionvalue,
-                this.newoptionvalue
-            });
+            this.message = string.Format(OptionsFileEditorViewer.GetMenuTextEntry(590), this.option.category, this.option.option, this.option.optionvalue, this.newoptionvalue);
             this.option.optionvalue = this.newoptionvalue;
             base.DialogResult = DialogResult.OK;
         }

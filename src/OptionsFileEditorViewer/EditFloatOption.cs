@@ -46,13 +46,13 @@ namespace ObleZa.SilentHunter5
         {
             this.InitializeComponent();
             this.option = optionpassed;
-            this.lblOptionNametxt.Text = OptionsFileEditorViewer.GetMenuTextEntry(1518u);
-            this.lblOptionDescriptionTxt.Text = OptionsFileEditorViewer.GetMenuTextEntry(1519u);
-            this.lblOptionValueTxt.Text = OptionsFileEditorViewer.GetMenuTextEntry(1520u);
-            this.lblDefaultValueTxt.Text = OptionsFileEditorViewer.GetMenuTextEntry(1521u);
-            this.btnAccept.Text = OptionsFileEditorViewer.GetMenuTextEntry(1522u);
-            this.btnCancel.Text = OptionsFileEditorViewer.GetMenuTextEntry(1523u);
-            this.lblEnterNewFloatValue.Text = OptionsFileEditorViewer.GetMenuTextEntry(1541u);
+            this.lblOptionNametxt.Text = OptionsFileEditorViewer.GetMenuTextEntry(1518);
+            this.lblOptionDescriptionTxt.Text = OptionsFileEditorViewer.GetMenuTextEntry(1519);
+            this.lblOptionValueTxt.Text = OptionsFileEditorViewer.GetMenuTextEntry(1520);
+            this.lblDefaultValueTxt.Text = OptionsFileEditorViewer.GetMenuTextEntry(1521);
+            this.btnAccept.Text = OptionsFileEditorViewer.GetMenuTextEntry(1522);
+            this.btnCancel.Text = OptionsFileEditorViewer.GetMenuTextEntry(1523);
+            this.lblEnterNewFloatValue.Text = OptionsFileEditorViewer.GetMenuTextEntry(1541);
             this.lblOptionName.Text = this.option.option;
             this.lblOptionDescription.Text = this.option.description;
             this.newoptionvalue = this.option.optionvalue;
@@ -64,13 +64,7 @@ namespace ObleZa.SilentHunter5
         }
         private void btnAccept_Click(object sender, EventArgs e)
         {
-            this.message = string.Format(OptionsFileEditorViewer.GetMenuTextEntry(590u), new object[]
-            {
-                this.option.category,
-                this.option.option,
-                this.option.optionvalue,
-                this.newoptionvalue
-            });
+            this.message = string.Format(OptionsFileEditorViewer.GetMenuTextEntry(590), this.option.category, this.option.option, this.option.optionvalue, this.newoptionvalue);
             this.option.optionvalue = this.newoptionvalue;
             base.DialogResult = DialogResult.OK;
         }
@@ -93,7 +87,7 @@ namespace ObleZa.SilentHunter5
             }
             catch
             {
-                MessageBox.Show(OptionsFileEditorViewer.GetMenuTextEntry(634u), OptionsFileEditorViewer.GetMenuTextEntry(100u), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(OptionsFileEditorViewer.GetMenuTextEntry(634), OptionsFileEditorViewer.GetMenuTextEntry(100), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 this.btnAccept.Enabled = false;
                 this.tbFloat.Focus();
             }
@@ -105,7 +99,7 @@ namespace ObleZa.SilentHunter5
                 float num = Convert.ToSingle(this.tbFloat.Text, this.usculture);
                 if (this.option.min != "" && num < Convert.ToSingle(this.option.min, this.usculture))
                 {
-                    MessageBox.Show(string.Format(OptionsFileEditorViewer.GetMenuTextEntry(635u), this.option.min), OptionsFileEditorViewer.GetMenuTextEntry(100u), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    MessageBox.Show(string.Format(OptionsFileEditorViewer.GetMenuTextEntry(635), this.option.min), OptionsFileEditorViewer.GetMenuTextEntry(100), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     this.btnAccept.Enabled = false;
                     this.tbFloat.Focus();
                 }
@@ -113,7 +107,7 @@ namespace ObleZa.SilentHunter5
                 {
                     if (this.option.max != "" && num > Convert.ToSingle(this.option.max, this.usculture))
                     {
-                        MessageBox.Show(string.Format(OptionsFileEditorViewer.GetMenuTextEntry(636u), this.option.max), OptionsFileEditorViewer.GetMenuTextEntry(100u), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                        MessageBox.Show(string.Format(OptionsFileEditorViewer.GetMenuTextEntry(636), this.option.max), OptionsFileEditorViewer.GetMenuTextEntry(100), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         this.btnAccept.Enabled = false;
                         this.tbFloat.Focus();
                     }
@@ -125,7 +119,7 @@ namespace ObleZa.SilentHunter5
             }
             catch
             {
-                MessageBox.Show(OptionsFileEditorViewer.GetMenuTextEntry(634u), OptionsFileEditorViewer.GetMenuTextEntry(100u), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(OptionsFileEditorViewer.GetMenuTextEntry(634), OptionsFileEditorViewer.GetMenuTextEntry(100), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 this.btnAccept.Enabled = false;
                 this.tbFloat.Focus();
             }

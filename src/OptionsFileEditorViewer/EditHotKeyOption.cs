@@ -11,7 +11,7 @@ namespace ObleZa.SilentHunter5
     public class EditHotKeyOption : Form
     {
 		private OptionsFileOption            option;
-		private HotKey                       loadedhotkey;
+		private HotKey                       newhotkey;
 		private System.ComponentModel.IContainer components = null;
 		private System.Windows.Forms.Button  btnAccept;
 		private System.Windows.Forms.Button  btnCancel;
@@ -103,23 +103,23 @@ namespace ObleZa.SilentHunter5
 		     else                                                                   { this.lbAltRequired.SelectedIndex = 1; }
 		    if (this.option.hotkey.handled) { this.lbHandled.SelectedIndex = 0; }
 		     else                           { this.lbHandled.SelectedIndex = 1; }
-		    this.loadedhotkey = new HotKey(this.option.hotkey.enabled, this.option.hotkey.key, this.option.hotkey.shiftrequired,
+		    this.newhotkey = new HotKey(this.option.hotkey.enabled, this.option.hotkey.key, this.option.hotkey.shiftrequired,
 		     this.option.hotkey.ctrlrequired, this.option.hotkey.altrequired, this.option.hotkey.handled);
         }
 		private void btnAccept_Click(object sender, EventArgs e)
         {
-		    string shift = "None"; if (this.loadedhotkey.shiftrequired == enumhotkeyrequires.trues)  { shift = "True";  }
-		                      else if (this.loadedhotkey.shiftrequired == enumhotkeyrequires.falses) { shift = "False"; }
-		    string ctrl = "None"; if (this.loadedhotkey.ctrlrequired == enumhotkeyrequires.trues)    { ctrl  = "True"; }
-		                     else if (this.loadedhotkey.ctrlrequired == enumhotkeyrequires.falses)   { ctrl  = "False"; }
-		    string alt = "None";  if (this.loadedhotkey.altrequired == enumhotkeyrequires.trues)     { alt   = "True"; }
-		                     else if (this.loadedhotkey.altrequired == enumhotkeyrequires.falses)    { alt   = "False"; }
-		    this.newoptionvalue = this.loadedhotkey.enabled.ToString() + @",MenuKeyManagerWrapper.Keys." + this.loadedhotkey.key + "," + shift + "," + ctrl + "," + alt + "," +
-		     this.loadedhotkey.handled.ToString() + "";
+		    string shift = "None"; if (this.newhotkey.shiftrequired == enumhotkeyrequires.trues)  { shift = "True";  }
+		                      else if (this.newhotkey.shiftrequired == enumhotkeyrequires.falses) { shift = "False"; }
+		    string ctrl = "None"; if (this.newhotkey.ctrlrequired == enumhotkeyrequires.trues)    { ctrl  = "True"; }
+		                     else if (this.newhotkey.ctrlrequired == enumhotkeyrequires.falses)   { ctrl  = "False"; }
+		    string alt = "None";  if (this.newhotkey.altrequired == enumhotkeyrequires.trues)     { alt   = "True"; }
+		                     else if (this.newhotkey.altrequired == enumhotkeyrequires.falses)    { alt   = "False"; }
+		    this.newoptionvalue = this.newhotkey.enabled.ToString() + @",MenuKeyManagerWrapper.Keys." + this.newhotkey.key + "," + shift + "," + ctrl + "," + alt + "," +
+		     this.newhotkey.handled.ToString();
 		    this.message = string.Format(OptionsFileEditorViewer.GetMenuTextEntry(590),
 		     this.option.category, this.option.option, this.option.optionvalue, this.newoptionvalue);
 		    this.option.optionvalue   = this.newoptionvalue;
-		    this.option.hotkey        = this.loadedhotkey;
+		    this.option.hotkey        = this.newhotkey;
 		    this.DialogResult = System.Windows.Forms.DialogResult.OK;
         }
 		private void btnCancel_Click(object sender, EventArgs e)
@@ -128,67 +128,67 @@ namespace ObleZa.SilentHunter5
         }
 		private bool CheckLoadedHotKeyChanged()
         {
-		    if (this.loadedhotkey.enabled != this.option.hotkey.enabled) { return true; }
-		    if (this.loadedhotkey.key != this.option.hotkey.key)         { return true; }
-		    if (this.loadedhotkey.shiftrequired != this.option.hotkey.shiftrequired) { return true; }
-		    if (this.loadedhotkey.ctrlrequired != this.option.hotkey.ctrlrequired)   { return true; }
-		    if (this.loadedhotkey.altrequired != this.option.hotkey.altrequired)     { return true; }
-		    if (this.loadedhotkey.handled != this.option.hotkey.handled) { return true; }
+		    if (this.newhotkey.enabled != this.option.hotkey.enabled) { return true; }
+		    if (this.newhotkey.key != this.option.hotkey.key)         { return true; }
+		    if (this.newhotkey.shiftrequired != this.option.hotkey.shiftrequired) { return true; }
+		    if (this.newhotkey.ctrlrequired != this.option.hotkey.ctrlrequired)   { return true; }
+		    if (this.newhotkey.altrequired != this.option.hotkey.altrequired)     { return true; }
+		    if (this.newhotkey.handled != this.option.hotkey.handled) { return true; }
 		    return false;
         }
 		private void lbEnabled_SelectedValueChanged(object sender, EventArgs e)
 		{
-		    if (this.loadedhotkey != null)
+		    if (this.newhotkey != null)
 		     {  
-		         if ((string)(this.lbEnabled.SelectedItem) == OptionsFileEditorViewer.GetMenuTextEntry(1507)) { this.loadedhotkey.enabled = false; }
-			     else                                                                            { this.loadedhotkey.enabled = true;  }
+		         if ((string)(this.lbEnabled.SelectedItem) == OptionsFileEditorViewer.GetMenuTextEntry(1507)) { this.newhotkey.enabled = false; }
+			     else                                                                            { this.newhotkey.enabled = true;  }
 		         this.btnAccept.Enabled = this.CheckLoadedHotKeyChanged();
 		     }
 		}
 		private void lbKey_SelectedValueChanged(object sender, EventArgs e)
 		{
-		    if (this.loadedhotkey != null)
+		    if (this.newhotkey != null)
 		     {  
-		         this.loadedhotkey.key = (string)(this.lbKey.SelectedItem);
+		         this.newhotkey.key = (string)(this.lbKey.SelectedItem);
 			     this.btnAccept.Enabled = this.CheckLoadedHotKeyChanged();
 		     }
 		}
 		private void lbShiftRequired_SelectedValueChanged(object sender, EventArgs e)
 		{
-		    if (this.loadedhotkey != null)
+		    if (this.newhotkey != null)
 		     {  
 		         string res = (string)(this.lbShiftRequired.SelectedItem);
-		         if (res == OptionsFileEditorViewer.GetMenuTextEntry(1508)) { this.loadedhotkey.shiftrequired = enumhotkeyrequires.trues; }
-			     else                                          { this.loadedhotkey.shiftrequired = enumhotkeyrequires.falses;  }
+		         if (res == OptionsFileEditorViewer.GetMenuTextEntry(1508)) { this.newhotkey.shiftrequired = enumhotkeyrequires.trues; }
+			     else                                          { this.newhotkey.shiftrequired = enumhotkeyrequires.falses;  }
 		         this.btnAccept.Enabled = this.CheckLoadedHotKeyChanged();
 		     }
 		}
 		private void lbCtrlRequired_SelectedValueChanged(object sender, EventArgs e)
 		{
-		    if (this.loadedhotkey != null)
+		    if (this.newhotkey != null)
 		     {  
 		         string res = (string)(this.lbCtrlRequired.SelectedItem);
-		         if (res == OptionsFileEditorViewer.GetMenuTextEntry(1508)) { this.loadedhotkey.ctrlrequired = enumhotkeyrequires.trues; }
-			     else                                          { this.loadedhotkey.ctrlrequired = enumhotkeyrequires.falses;  }
+		         if (res == OptionsFileEditorViewer.GetMenuTextEntry(1508)) { this.newhotkey.ctrlrequired = enumhotkeyrequires.trues; }
+			     else                                          { this.newhotkey.ctrlrequired = enumhotkeyrequires.falses;  }
 		         this.btnAccept.Enabled = this.CheckLoadedHotKeyChanged();
 		     }
 		}
 		private void lbAltRequired_SelectedValueChanged(object sender, EventArgs e)
 		{
-		    if (this.loadedhotkey != null)
+		    if (this.newhotkey != null)
 		     {  
 		         string res = (string)(this.lbAltRequired.SelectedItem);
-		         if (res == OptionsFileEditorViewer.GetMenuTextEntry(1508)) { this.loadedhotkey.altrequired = enumhotkeyrequires.trues; }
-			     else                                          { this.loadedhotkey.altrequired = enumhotkeyrequires.falses;  }
+		         if (res == OptionsFileEditorViewer.GetMenuTextEntry(1508)) { this.newhotkey.altrequired = enumhotkeyrequires.trues; }
+			     else                                          { this.newhotkey.altrequired = enumhotkeyrequires.falses;  }
 		         this.btnAccept.Enabled = this.CheckLoadedHotKeyChanged();
 		     }
 		}
 		private void lbHandled_SelectedValueChanged(object sender, EventArgs e)
 		{
-		    if (this.loadedhotkey != null)
+		    if (this.newhotkey != null)
 		     {  
-		         if ((string)(this.lbHandled.SelectedItem) == OptionsFileEditorViewer.GetMenuTextEntry(1507)) { this.loadedhotkey.handled = false; }
-			     else                                                                           { this.loadedhotkey.handled = true;  }
+		         if ((string)(this.lbHandled.SelectedItem) == OptionsFileEditorViewer.GetMenuTextEntry(1507)) { this.newhotkey.handled = false; }
+			     else                                                                           { this.newhotkey.handled = true;  }
 		         this.btnAccept.Enabled = this.CheckLoadedHotKeyChanged();
 		     }
 		}

@@ -36,20 +36,20 @@ namespace ObleZa.SilentHunter5
 
         private Label lblOptionValue;
 
-        private Label lblEnterNewFloatValue;
+        private Label lblEnterNewIntValue;
 
         private TextBox tbInt;
         internal EditIntOption(ref OptionsFileEditorViewer.OptionsFileOption optionpassed)
         {
             this.InitializeComponent();
             this.option = optionpassed;
-            this.lblOptionNametxt.Text = OptionsFileEditorViewer.GetMenuTextEntry(1518u);
-            this.lblOptionDescriptionTxt.Text = OptionsFileEditorViewer.GetMenuTextEntry(1519u);
-            this.lblOptionValueTxt.Text = OptionsFileEditorViewer.GetMenuTextEntry(1520u);
-            this.lblDefaultValueTxt.Text = OptionsFileEditorViewer.GetMenuTextEntry(1521u);
-            this.btnAccept.Text = OptionsFileEditorViewer.GetMenuTextEntry(1522u);
-            this.btnCancel.Text = OptionsFileEditorViewer.GetMenuTextEntry(1523u);
-            this.lblEnterNewFloatValue.Text = OptionsFileEditorViewer.GetMenuTextEntry(1542u);
+            this.lblOptionNametxt.Text = OptionsFileEditorViewer.GetMenuTextEntry(1518);
+            this.lblOptionDescriptionTxt.Text = OptionsFileEditorViewer.GetMenuTextEntry(1519);
+            this.lblOptionValueTxt.Text = OptionsFileEditorViewer.GetMenuTextEntry(1520);
+            this.lblDefaultValueTxt.Text = OptionsFileEditorViewer.GetMenuTextEntry(1521);
+            this.btnAccept.Text = OptionsFileEditorViewer.GetMenuTextEntry(1522);
+            this.btnCancel.Text = OptionsFileEditorViewer.GetMenuTextEntry(1523);
+            this.lblEnterNewIntValue.Text = OptionsFileEditorViewer.GetMenuTextEntry(1542);
             this.lblOptionName.Text = this.option.option;
             this.lblOptionDescription.Text = this.option.description;
             this.newoptionvalue = this.option.optionvalue;
@@ -61,14 +61,7 @@ namespace ObleZa.SilentHunter5
         }
         private void btnAccept_Click(object sender, EventArgs e)
         {
-            EditIntOption editIntOption = this;
-            editIntOption.message = string.Format(OptionsFileEditorViewer.GetMenuTextEntry(590u), new object[]
-            {
-                this.option.category,
-                this.option.option,
-                this.option.optionvalue,
-                this.newoptionvalue
-            });
+            this.message = string.Format(OptionsFileEditorViewer.GetMenuTextEntry(590), this.option.category, this.option.option, this.option.optionvalue, this.newoptionvalue);
             this.option.optionvalue = this.newoptionvalue;
             base.DialogResult = DialogResult.OK;
         }
@@ -92,7 +85,7 @@ namespace ObleZa.SilentHunter5
             }
             catch
             {
-                MessageBox.Show(OptionsFileEditorViewer.GetMenuTextEntry(631u), OptionsFileEditorViewer.GetMenuTextEntry(100u), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(OptionsFileEditorViewer.GetMenuTextEntry(631), OptionsFileEditorViewer.GetMenuTextEntry(100), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 this.btnAccept.Enabled = false;
                 this.tbInt.Focus();
             }
@@ -104,7 +97,7 @@ namespace ObleZa.SilentHunter5
                 int num = Convert.ToInt32(this.tbInt.Text);
                 if (this.option.min != "" && num < Convert.ToInt32(this.option.min))
                 {
-                    MessageBox.Show(string.Format(OptionsFileEditorViewer.GetMenuTextEntry(632u), this.option.min), OptionsFileEditorViewer.GetMenuTextEntry(100u), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    MessageBox.Show(string.Format(OptionsFileEditorViewer.GetMenuTextEntry(632), this.option.min), OptionsFileEditorViewer.GetMenuTextEntry(100), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     this.btnAccept.Enabled = false;
                     this.tbInt.Focus();
                 }
@@ -112,7 +105,7 @@ namespace ObleZa.SilentHunter5
                 {
                     if (this.option.max != "" && num > Convert.ToInt32(this.option.max))
                     {
-                        MessageBox.Show(string.Format(OptionsFileEditorViewer.GetMenuTextEntry(633u), this.option.max), OptionsFileEditorViewer.GetMenuTextEntry(100u), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                        MessageBox.Show(string.Format(OptionsFileEditorViewer.GetMenuTextEntry(633), this.option.max), OptionsFileEditorViewer.GetMenuTextEntry(100), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         this.btnAccept.Enabled = false;
                         this.tbInt.Focus();
                     }
@@ -124,7 +117,7 @@ namespace ObleZa.SilentHunter5
             }
             catch
             {
-                MessageBox.Show(OptionsFileEditorViewer.GetMenuTextEntry(631u), OptionsFileEditorViewer.GetMenuTextEntry(100u), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(OptionsFileEditorViewer.GetMenuTextEntry(631), OptionsFileEditorViewer.GetMenuTextEntry(100), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 this.btnAccept.Enabled = false;
                 this.tbInt.Focus();
             }
@@ -149,7 +142,7 @@ namespace ObleZa.SilentHunter5
             this.lblOptionNametxt = new Label();
             this.lblOptionValueTxt = new Label();
             this.lblOptionValue = new Label();
-            this.lblEnterNewFloatValue = new Label();
+            this.lblEnterNewIntValue = new Label();
             this.tbInt = new TextBox();
             base.SuspendLayout();
             this.btnAccept.Enabled = false;
@@ -221,13 +214,13 @@ namespace ObleZa.SilentHunter5
             this.lblOptionValue.Name = "lblOptionValue";
             this.lblOptionValue.Size = new Size(615, 23);
             this.lblOptionValue.TabIndex = 94;
-            this.lblEnterNewFloatValue.Font = new Font("Microsoft Sans Serif", 10f, FontStyle.Regular, GraphicsUnit.Point, 0);
-            this.lblEnterNewFloatValue.Location = new Point(109, 134);
-            this.lblEnterNewFloatValue.Name = "lblEnterNewFloatValue";
-            this.lblEnterNewFloatValue.Size = new Size(555, 23);
-            this.lblEnterNewFloatValue.TabIndex = 96;
-            this.lblEnterNewFloatValue.Text = "Enter new integer value";
-            this.lblEnterNewFloatValue.TextAlign = ContentAlignment.TopCenter;
+            this.lblEnterNewIntValue.Font = new Font("Microsoft Sans Serif", 10f, FontStyle.Regular, GraphicsUnit.Point, 0);
+            this.lblEnterNewIntValue.Location = new Point(109, 134);
+            this.lblEnterNewIntValue.Name = "lblEnterNewIntValue";
+            this.lblEnterNewIntValue.Size = new Size(555, 23);
+            this.lblEnterNewIntValue.TabIndex = 96;
+            this.lblEnterNewIntValue.Text = "Enter new integer value";
+            this.lblEnterNewIntValue.TextAlign = ContentAlignment.TopCenter;
             this.tbInt.Font = new Font("Microsoft Sans Serif", 10f, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.tbInt.Location = new Point(276, 160);
             this.tbInt.Name = "tbInt";
@@ -241,7 +234,7 @@ namespace ObleZa.SilentHunter5
             this.ClientSize = new Size(768, 221);
             this.ControlBox = false;
             base.Controls.Add(this.tbInt);
-            base.Controls.Add(this.lblEnterNewFloatValue);
+            base.Controls.Add(this.lblEnterNewIntValue);
             base.Controls.Add(this.lblOptionValueTxt);
             base.Controls.Add(this.lblOptionValue);
             base.Controls.Add(this.lblDefaultValueTxt);

@@ -43,13 +43,13 @@ namespace ObleZa.SilentHunter5
         {
             this.InitializeComponent();
             this.option = optionpassed;
-            this.lblOptionNametxt.Text = OptionsFileEditorViewer.GetMenuTextEntry(1518u);
-            this.lblOptionDescriptionTxt.Text = OptionsFileEditorViewer.GetMenuTextEntry(1519u);
-            this.lblOptionValueTxt.Text = OptionsFileEditorViewer.GetMenuTextEntry(1520u);
-            this.lblDefaultValueTxt.Text = OptionsFileEditorViewer.GetMenuTextEntry(1521u);
-            this.btnAccept.Text = OptionsFileEditorViewer.GetMenuTextEntry(1522u);
-            this.btnCancel.Text = OptionsFileEditorViewer.GetMenuTextEntry(1523u);
-            this.lblEnterNewPowerOf2IntValue.Text = OptionsFileEditorViewer.GetMenuTextEntry(1543u);
+            this.lblOptionNametxt.Text = OptionsFileEditorViewer.GetMenuTextEntry(1518);
+            this.lblOptionDescriptionTxt.Text = OptionsFileEditorViewer.GetMenuTextEntry(1519);
+            this.lblOptionValueTxt.Text = OptionsFileEditorViewer.GetMenuTextEntry(1520);
+            this.lblDefaultValueTxt.Text = OptionsFileEditorViewer.GetMenuTextEntry(1521);
+            this.btnAccept.Text = OptionsFileEditorViewer.GetMenuTextEntry(1522);
+            this.btnCancel.Text = OptionsFileEditorViewer.GetMenuTextEntry(1523);
+            this.lblEnterNewPowerOf2IntValue.Text = OptionsFileEditorViewer.GetMenuTextEntry(1543);
             this.lblOptionName.Text = this.option.option;
             this.lblOptionDescription.Text = this.option.description;
             this.newoptionvalue = this.option.optionvalue;
@@ -61,13 +61,7 @@ namespace ObleZa.SilentHunter5
         }
         private void btnAccept_Click(object sender, EventArgs e)
         {
-            this.message = string.Format(OptionsFileEditorViewer.GetMenuTextEntry(590u), new object[]
-            {
-                this.option.category,
-                this.option.option,
-                this.option.optionvalue,
-                this.newoptionvalue
-            });
+            this.message = string.Format(OptionsFileEditorViewer.GetMenuTextEntry(590), this.option.category, this.option.option, this.option.optionvalue, this.newoptionvalue);
             this.option.optionvalue = this.newoptionvalue;
             base.DialogResult = DialogResult.OK;
         }
@@ -91,7 +85,7 @@ namespace ObleZa.SilentHunter5
             }
             catch
             {
-                MessageBox.Show(OptionsFileEditorViewer.GetMenuTextEntry(631u), OptionsFileEditorViewer.GetMenuTextEntry(100u), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(OptionsFileEditorViewer.GetMenuTextEntry(631), OptionsFileEditorViewer.GetMenuTextEntry(100), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 this.btnAccept.Enabled = false;
                 this.tbPowerOf2Int.Focus();
             }
@@ -103,7 +97,7 @@ namespace ObleZa.SilentHunter5
                 int num = Convert.ToInt32(this.tbPowerOf2Int.Text);
                 if (this.option.min != "" && num < Convert.ToInt32(this.option.min))
                 {
-                    MessageBox.Show(string.Format(OptionsFileEditorViewer.GetMenuTextEntry(632u), this.option.min), OptionsFileEditorViewer.GetMenuTextEntry(100u), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    MessageBox.Show(string.Format(OptionsFileEditorViewer.GetMenuTextEntry(632), this.option.min), OptionsFileEditorViewer.GetMenuTextEntry(100), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     this.btnAccept.Enabled = false;
                     this.tbPowerOf2Int.Focus();
                 }
@@ -111,7 +105,7 @@ namespace ObleZa.SilentHunter5
                 {
                     if (this.option.max != "" && num > Convert.ToInt32(this.option.max))
                     {
-                        MessageBox.Show(string.Format(OptionsFileEditorViewer.GetMenuTextEntry(633u), this.option.max), OptionsFileEditorViewer.GetMenuTextEntry(100u), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                        MessageBox.Show(string.Format(OptionsFileEditorViewer.GetMenuTextEntry(633), this.option.max), OptionsFileEditorViewer.GetMenuTextEntry(100), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         this.btnAccept.Enabled = false;
                         this.tbPowerOf2Int.Focus();
                     }
@@ -124,7 +118,7 @@ namespace ObleZa.SilentHunter5
                         }
                         if (temp != 1)
                         {
-                            MessageBox.Show(OptionsFileEditorViewer.GetMenuTextEntry(637u), OptionsFileEditorViewer.GetMenuTextEntry(100u), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                            MessageBox.Show(OptionsFileEditorViewer.GetMenuTextEntry(637), OptionsFileEditorViewer.GetMenuTextEntry(100), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                             this.btnAccept.Enabled = false;
                             this.tbPowerOf2Int.Focus();
                         }
@@ -137,7 +131,7 @@ namespace ObleZa.SilentHunter5
             }
             catch
             {
-                MessageBox.Show(OptionsFileEditorViewer.GetMenuTextEntry(631u), OptionsFileEditorViewer.GetMenuTextEntry(100u), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(OptionsFileEditorViewer.GetMenuTextEntry(631), OptionsFileEditorViewer.GetMenuTextEntry(100), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 this.btnAccept.Enabled = false;
                 this.tbPowerOf2Int.Focus();
             }

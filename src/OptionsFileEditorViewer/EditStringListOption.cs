@@ -49,30 +49,30 @@ namespace ObleZa.SilentHunter5
 
       int i = Convert.ToInt32(option.values[1].Trim()); //How many strings the string list value has
 
-      int tmpi = i; //How many strings the string list value has
+      int stringcount = i; //How many strings the string list value has
 
       //Set each textbox with corresponding string value
       string[] stringarray = loadedoptionvalue.Split(',');
       for (int j = 0; j < 16; j++) //How many lable and textboxes there are
       {
-        bool b = false;
-        bool t = false;
+        bool labelfound = false;
+        bool textboxfound = false;
         foreach (Control c in Controls)
         {
           if (c.Name == "lblString" + j.ToString())
           {
             c.Enabled = i > 0;
-            b = true;
+            labelfound = true;
           }
           if (c.Name == "tbString" + j.ToString())
           {
-            if (j < tmpi) c.Text = stringarray[j];
-            c.TextChanged += new EventHandler(C_TextChanged);
+            if (j < stringcount) c.Text = stringarray[j];
+            c.TextChanged += new EventHandler(tbString_TextChanged);
             c.Tag = j;
             c.Enabled = i > 0;
-            t = true;
+            textboxfound = true;
           }
-          if (b && t)
+          if (labelfound && textboxfound)
           {
             i--;
             break;
@@ -81,7 +81,7 @@ namespace ObleZa.SilentHunter5
       }
     }
 
-    private void C_TextChanged(object sender, EventArgs e)
+    private void tbString_TextChanged(object sender, EventArgs e)
     {
       int i = (int)((TextBox)sender).Tag;
 

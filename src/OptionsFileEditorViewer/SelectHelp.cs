@@ -20,8 +20,8 @@ namespace ObleZa.SilentHunter5
         {
             this.InitializeComponent();
             this.Text = text;
-            this.btnAccept.Text = OptionsFileEditorViewer.GetMenuTextEntry(1522u);
-            this.btnCancel.Text = OptionsFileEditorViewer.GetMenuTextEntry(1523u);
+            this.btnAccept.Text = OptionsFileEditorViewer.GetMenuTextEntry(1522);
+            this.btnCancel.Text = OptionsFileEditorViewer.GetMenuTextEntry(1523);
             this.helpfiles = Directory.GetFiles(languagepackpath + @"\Help");
             foreach (string helpfile in this.helpfiles)
             {
