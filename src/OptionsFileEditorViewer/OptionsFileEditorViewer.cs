@@ -2174,14 +2174,14 @@ namespace ObleZa.SilentHunter5
             DialogResult ok;
             if (opf.type == enumoptiontype.bitarrays)
             {
-                EditBitArrayOption ebao = new EditBitArrayOption(ref opf);
-                ok = ebao.ShowDialog();
+                EditBitArrayOption editdialog = new EditBitArrayOption(ref opf);
+                ok = editdialog.ShowDialog();
                 if (ok == DialogResult.OK)
                 {
                     this.tsmiFile_DropDownOpening(null, null);
-                    if (ebao.message != "")
+                    if (editdialog.message != "")
                     {
-                        DisplayMessage(enumdisplaymessage.statustrace, 0, ebao.message, "", false);
+                        DisplayMessage(enumdisplaymessage.statustrace, 0, editdialog.message, "", false);
                     }
                 }
                 else
@@ -2191,14 +2191,14 @@ namespace ObleZa.SilentHunter5
             }
             else if (opf.type == enumoptiontype.booleans)
             {
-                EditBooleanOption ebao = new EditBooleanOption(ref opf);
-                ok = ebao.ShowDialog();
+                EditBooleanOption editdialog = new EditBooleanOption(ref opf);
+                ok = editdialog.ShowDialog();
                 if (ok == DialogResult.OK)
                 {
                     this.tsmiFile_DropDownOpening(null, null);
-                    if (ebao.message != "")
+                    if (editdialog.message != "")
                     {
-                        DisplayMessage(enumdisplaymessage.statustrace, 0, ebao.message, "", false);
+                        DisplayMessage(enumdisplaymessage.statustrace, 0, editdialog.message, "", false);
                     }
                 }
                 else
@@ -2239,14 +2239,14 @@ namespace ObleZa.SilentHunter5
             }
             else if (opf.type == enumoptiontype.enums)
             {
-                EditEnumOption ebao = new EditEnumOption(ref opf);
-                ok = ebao.ShowDialog();
+                EditEnumOption editdialog = new EditEnumOption(ref opf);
+                ok = editdialog.ShowDialog();
                 if (ok == DialogResult.OK)
                 {
                     this.tsmiFile_DropDownOpening(null, null);
-                    if (ebao.message != "")
+                    if (editdialog.message != "")
                     {
-                        DisplayMessage(enumdisplaymessage.statustrace, 0, ebao.message, "", false);
+                        DisplayMessage(enumdisplaymessage.statustrace, 0, editdialog.message, "", false);
                     }
                 }
                 else
@@ -2256,14 +2256,14 @@ namespace ObleZa.SilentHunter5
             }
             else if (opf.type == enumoptiontype.floats)
             {
-                EditFloatOption ebao = new EditFloatOption(ref opf);
-                ok = ebao.ShowDialog();
+                EditFloatOption editdialog = new EditFloatOption(ref opf);
+                ok = editdialog.ShowDialog();
                 if (ok == DialogResult.OK)
                 {
                     this.tsmiFile_DropDownOpening(null, null);
-                    if (ebao.message != "")
+                    if (editdialog.message != "")
                     {
-                        DisplayMessage(enumdisplaymessage.statustrace, 0, ebao.message, "", false);
+                        DisplayMessage(enumdisplaymessage.statustrace, 0, editdialog.message, "", false);
                     }
                 }
                 else
@@ -2273,14 +2273,14 @@ namespace ObleZa.SilentHunter5
             }
             else if (opf.type == enumoptiontype.ints)
             {
-                EditIntOption ebao = new EditIntOption(ref opf);
-                ok = ebao.ShowDialog();
+                EditIntOption editdialog = new EditIntOption(ref opf);
+                ok = editdialog.ShowDialog();
                 if (ok == DialogResult.OK)
                 {
                     this.tsmiFile_DropDownOpening(null, null);
-                    if (ebao.message != "")
+                    if (editdialog.message != "")
                     {
-                        DisplayMessage(enumdisplaymessage.statustrace, 0, ebao.message, "", false);
+                        DisplayMessage(enumdisplaymessage.statustrace, 0, editdialog.message, "", false);
                     }
                 }
                 else
@@ -2290,14 +2290,14 @@ namespace ObleZa.SilentHunter5
             }
             else if (opf.type == enumoptiontype.powerof2int)
             {
-                EditPowerOf2IntOption ebao = new EditPowerOf2IntOption(ref opf);
-                ok = ebao.ShowDialog();
+                EditPowerOf2IntOption editdialog = new EditPowerOf2IntOption(ref opf);
+                ok = editdialog.ShowDialog();
                 if (ok == DialogResult.OK)
                 {
                     this.tsmiFile_DropDownOpening(null, null);
-                    if (ebao.message != "")
+                    if (editdialog.message != "")
                     {
-                        DisplayMessage(enumdisplaymessage.statustrace, 0, ebao.message, "", false);
+                        DisplayMessage(enumdisplaymessage.statustrace, 0, editdialog.message, "", false);
                     }
                 }
                 else
@@ -2307,8 +2307,8 @@ namespace ObleZa.SilentHunter5
             }
             else if (opf.type == enumoptiontype.strings)
             {
-                EditStringOption ebao = new EditStringOption(ref opf);
-                ok = ebao.ShowDialog();
+                EditStringOption editdialog = new EditStringOption(ref opf);
+                ok = editdialog.ShowDialog();
 
 
                 if (opf.category == "Ships Journal" && opf.option == "UboatHullNumber")
@@ -2324,9 +2324,9 @@ namespace ObleZa.SilentHunter5
                 if (ok == DialogResult.OK)
                 {
                     this.tsmiFile_DropDownOpening(null, null);
-                    if (ebao.message != "")
+                    if (editdialog.message != "")
                     {
-                        DisplayMessage(enumdisplaymessage.statustrace, 0, ebao.message, "", false);
+                        DisplayMessage(enumdisplaymessage.statustrace, 0, editdialog.message, "", false);
                     }
                 }
                 else
@@ -2336,14 +2336,14 @@ namespace ObleZa.SilentHunter5
             }
             else if (opf.type == enumoptiontype.hotkey)
             {
-                EditHotKeyOption ebao = new EditHotKeyOption(ref opf);
-                ok = ebao.ShowDialog();
+                EditHotKeyOption editdialog = new EditHotKeyOption(ref opf);
+                ok = editdialog.ShowDialog();
                 if (ok == DialogResult.OK)
                 {
                     this.tsmiFile_DropDownOpening(null, null);
-                    if (ebao.message != "")
+                    if (editdialog.message != "")
                     {
-                        DisplayMessage(enumdisplaymessage.statustrace, 0, ebao.message, "", false);
+                        DisplayMessage(enumdisplaymessage.statustrace, 0, editdialog.message, "", false);
                     }
                 }
                 else
@@ -2353,14 +2353,14 @@ namespace ObleZa.SilentHunter5
             }
             else if (opf.type == enumoptiontype.menutxtentries)
             {
-                EditMenuTXTOption ebao = new EditMenuTXTOption(ref opf, this.menutxtpath);
-                ok = ebao.ShowDialog();
+                EditMenuTXTOption editdialog = new EditMenuTXTOption(ref opf, this.menutxtpath);
+                ok = editdialog.ShowDialog();
                 if (ok == DialogResult.OK)
                 {
                     this.tsmiFile_DropDownOpening(null, null);
-                    if (ebao.message != "")
+                    if (editdialog.message != "")
                     {
-                        DisplayMessage(enumdisplaymessage.statustrace, 0, ebao.message, "", false);
+                        DisplayMessage(enumdisplaymessage.statustrace, 0, editdialog.message, "", false);
                     }
                 }
                 else
@@ -2370,15 +2370,15 @@ namespace ObleZa.SilentHunter5
             }
             else if (opf.type == enumoptiontype.stringlists)
             {
-                EditStringListOption ebao = new EditStringListOption(ref opf);
-                ok = ebao.ShowDialog();
+                EditStringListOption editdialog = new EditStringListOption(ref opf);
+                ok = editdialog.ShowDialog();
 
                 if (ok == DialogResult.OK)
                 {
                     this.tsmiFile_DropDownOpening(null, null);
-                    if (ebao.message != "")
+                    if (editdialog.message != "")
                     {
-                        DisplayMessage(enumdisplaymessage.statustrace, 0, ebao.message, "", false);
+                        DisplayMessage(enumdisplaymessage.statustrace, 0, editdialog.message, "", false);
                     }
                 }
                 else
@@ -2503,18 +2503,18 @@ namespace ObleZa.SilentHunter5
             }
             string key = splitoptionvalue[1].Trim();
 
-            enumhotkeyrequires e1, e2, e3;
+            enumhotkeyrequires shiftrequired, ctrlrequired, altrequired;
             if (splitoptionvalue[2].Trim() == "True")
             {
-                e1 = enumhotkeyrequires.trues;
+                shiftrequired = enumhotkeyrequires.trues;
             }
             else if (splitoptionvalue[2].Trim() == "False")
             {
-                e1 = enumhotkeyrequires.falses;
+                shiftrequired = enumhotkeyrequires.falses;
             }
             else if (splitoptionvalue[2].Trim() == "None")
             {
-                e1 = enumhotkeyrequires.none;
+                shiftrequired = enumhotkeyrequires.none;
             }
             else
             {
@@ -2523,15 +2523,15 @@ namespace ObleZa.SilentHunter5
             }
             if (splitoptionvalue[3].Trim() == "True")
             {
-                e2 = enumhotkeyrequires.trues;
+                ctrlrequired = enumhotkeyrequires.trues;
             }
             else if (splitoptionvalue[3].Trim() == "False")
             {
-                e2 = enumhotkeyrequires.falses;
+                ctrlrequired = enumhotkeyrequires.falses;
             }
             else if (splitoptionvalue[3].Trim() == "None")
             {
-                e2 = enumhotkeyrequires.none;
+                ctrlrequired = enumhotkeyrequires.none;
             }
             else
             {
@@ -2540,15 +2540,15 @@ namespace ObleZa.SilentHunter5
             }
             if (splitoptionvalue[4].Trim() == "True")
             {
-                e3 = enumhotkeyrequires.trues;
+                altrequired = enumhotkeyrequires.trues;
             }
             else if (splitoptionvalue[4].Trim() == "False")
             {
-                e3 = enumhotkeyrequires.falses;
+                altrequired = enumhotkeyrequires.falses;
             }
             else if (splitoptionvalue[4].Trim() == "None")
             {
-                e3 = enumhotkeyrequires.none;
+                altrequired = enumhotkeyrequires.none;
             }
             else
             {
@@ -2575,7 +2575,7 @@ namespace ObleZa.SilentHunter5
                 DisplayMessage(enumdisplaymessage.statustrace, 0, GetMenuTextEntry(602), "", true, linenumber);
                 return null;
             }
-            return new HotKey(enabled, key, e1, e2, e3, handled);
+            return new HotKey(enabled, key, shiftrequired, ctrlrequired, altrequired, handled);
         }
 
         private void ShowInformationWindow(string mes, bool visible)
@@ -3562,13 +3562,13 @@ namespace ObleZa.SilentHunter5
                 return false;
             }
             filestreamreader = new StreamReader(filestream);
-            string[] versionstringsplits = null;
+            string[] languagepacklines = null;
             List<string> menuentrylines = new List<string>();
 
             try
             {
-                versionstringsplits = filestreamreader.ReadToEnd().Split('\n');
-                if (versionstringsplits == null || versionstringsplits.Length == 0)
+                languagepacklines = filestreamreader.ReadToEnd().Split('\n');
+                if (languagepacklines == null || languagepacklines.Length == 0)
                 {
                     if (GetMenuTextEntry(123) == "")
                     {
@@ -3596,15 +3596,15 @@ namespace ObleZa.SilentHunter5
                 }
             }
 
-            foreach (string language in versionstringsplits)
+            foreach (string languagepackline in languagepacklines)
             {
-                if (language != null
-                    && language != ""
-                    && language.Trim() != ""
-                    && !language.StartsWith(";")
-                    && language.Contains("="))
+                if (languagepackline != null
+                    && languagepackline != ""
+                    && languagepackline.Trim() != ""
+                    && !languagepackline.StartsWith(";")
+                    && languagepackline.Contains("="))
                 {
-                    menuentrylines.Add(language.Trim());
+                    menuentrylines.Add(languagepackline.Trim());
                 }
             }
 
