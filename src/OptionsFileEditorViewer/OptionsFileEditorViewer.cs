@@ -1072,7 +1072,15 @@ namespace ObleZa.SilentHunter5
                     return false;
                 }
 
-                type = (enumoptiontype)Convert.ToInt32(splits[1].Trim());
+                try
+                {
+                    type = (enumoptiontype)Convert.ToInt32(splits[1].Trim());
+                }
+                catch
+                {
+                    DisplayMessage(enumdisplaymessage.messageboxstatus, 0, string.Format(GetMenuTextEntry(534), instring), GetMenuTextEntry(100), true, linenumber);
+                    return false;
+                }
                 instring = ReadALine(ref sr, ref commentstoignore, ref linenumber);
                 splits = instring.Split(new char[] { '=' });
                 if (splits.Length == 1 || splits[0].Trim() != "#DESCRIPTION")
@@ -2225,7 +2233,7 @@ namespace ObleZa.SilentHunter5
                 {
                     //rgb to rgba hex string
                     string temp4 = "0x" + cd.Color.R.ToString("X2") + cd.Color.G.ToString("X2") + cd.Color.B.ToString("X2") + "FF";
-                    if (temp4 != opf.optionvalue)
+                    if (Convert.ToInt32(temp4, 16) != Convert.ToInt32(opf.optionvalue, 16))
                     {
                         DisplayMessage(enumdisplaymessage.statustrace, 0, string.Format(GetMenuTextEntry(590), opf.category, opf.option, opf.optionvalue, temp4), "", false);
                         opf.optionvalue = temp4;
@@ -2311,11 +2319,11 @@ namespace ObleZa.SilentHunter5
                 ok = editdialog.ShowDialog();
 
 
-                if (opf.category == "Ships Journal" && opf.option == "UboatHullNumber")
+                if (ok == DialogResult.OK && opf.category == "Ships Journal" && opf.option == "UboatHullNumber")
                 {
                     this.SetUboatHullNumber(opf.optionvalue);
                 }
-                if (opf.category == "Ships Journal" && opf.option == "UboatCaptainName")
+                if (ok == DialogResult.OK && opf.category == "Ships Journal" && opf.option == "UboatCaptainName")
                 {
                     this.SetUboatCaptainName(opf.optionvalue);
                 }
@@ -2588,6 +2596,7 @@ namespace ObleZa.SilentHunter5
                 }
                 this.lblInformation.Text = mes;
                 this.pnlInformation.Visible = true;
+                this.timer1.Tick -= InformationTick;
                 this.timer1.Tick += InformationTick;
                 this.timer1.Enabled = true;
             }
@@ -2603,7 +2612,7 @@ namespace ObleZa.SilentHunter5
         {
             if (this.lblInformation.Text.EndsWith("..."))
             {
-                this.lblInformation.Text = this.lblInformation.Text.Remove(this.lblInformation.Text.IndexOf('.') + 1);
+                this.lblInformation.Text = this.lblInformation.Text.Remove(this.lblInformation.Text.Length - 2);
             }
             else
             {
@@ -2935,7 +2944,7 @@ namespace ObleZa.SilentHunter5
                     tempstring = ReadALine(sr, true, true, true, comment);
                     if (tempstring == null)
                     {
-                        return null;
+                        break;
                     }
                     if (tempstring.IndexOf('=') > 0)
                     {
@@ -3183,7 +3192,7 @@ namespace ObleZa.SilentHunter5
                         outstrings.Add(tempstring);
                         while (sr.Peek() >= 0)
                         {
-                            tempstring = ReadALine(sr, true, false, true, comment);
+                            tempstring = ReadALine(sr, false, false, true, comment);
                             if (tempstring == null || tempstring == "")
                             {
                                 outstrings.Add("");
@@ -3210,6 +3219,10 @@ namespace ObleZa.SilentHunter5
                                 {
                                     outstrings.Add(tempstring);
                                 }
+                            }
+                            else
+                            {
+                                outstrings.Add(tempstring);
                             }
                             if (sr.EndOfStream)
                             {
@@ -3525,13 +3538,13 @@ namespace ObleZa.SilentHunter5
                 || this.languagepacks == null || this.languagepacks.Length == 0
                 || !File.Exists(this.languagepackinuse))
             {
-                if (GetMenuTextEntry(1513) == "")
+                if (GetMenuTextEntry(121) == "")
                 {
                     MessageBox.Show("There is a problem with the current language pack!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
                 else
                 {
-                    MessageBox.Show(GetMenuTextEntry(1513), GetMenuTextEntry(106), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(GetMenuTextEntry(121), GetMenuTextEntry(106), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
                 return false;
             }
