@@ -207,7 +207,7 @@ namespace ObleZa.SilentHunter5 {
 
 			if (nud.Value == 0) { this.newoptionvalue = "0x" + ((Convert.ToInt32(this.newoptionvalue, 16) & (~bitlocationindex))).ToString("X"); } else { this.newoptionvalue = "0x" + ((Convert.ToInt32(this.newoptionvalue, 16) | bitlocationindex)).ToString("X"); }
 
-			this.btnAccept.Enabled = this.newoptionvalue != this.loadedoptionvalue;
+			this.btnAccept.Enabled = Convert.ToInt32(this.newoptionvalue, 16) != Convert.ToInt32(this.loadedoptionvalue, 16);
 		}
 
 		private void btnCancel_Click(object sender, EventArgs e) {

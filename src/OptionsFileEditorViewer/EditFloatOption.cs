@@ -94,6 +94,10 @@ namespace ObleZa.SilentHunter5
         }
         private void tbFloat_Leave(object sender, EventArgs e)
         {
+            if (this.ActiveControl == this.btnCancel)
+            {
+                return;
+            }
             try
             {
                 float num = Convert.ToSingle(this.tbFloat.Text, this.usculture);

@@ -92,6 +92,10 @@ namespace ObleZa.SilentHunter5
         }
         private void tbInt_Leave(object sender, EventArgs e)
         {
+            if (this.ActiveControl == this.btnCancel)
+            {
+                return;
+            }
             try
             {
                 int num = Convert.ToInt32(this.tbInt.Text);

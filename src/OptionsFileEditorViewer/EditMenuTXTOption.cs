@@ -41,8 +41,9 @@ namespace ObleZa.SilentHunter5
                 {
                     fs = File.Open(menutxtpath, FileMode.Open, FileAccess.Read);
                 }
-                catch
+                catch (Exception ex)
                 {
+                    MessageBox.Show(string.Format(OptionsFileEditorViewer.GetMenuTextEntry(102), menutxtpath, ex.Message), OptionsFileEditorViewer.GetMenuTextEntry(101), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     return;
                 }
 
@@ -85,7 +86,10 @@ namespace ObleZa.SilentHunter5
                     for (int i = 0; i < valuessplit.Length; i++)
                     {
                         valuessplit[i] = valuessplit[i].Trim();
-                        optionvalueslist.Add(valuessplit[i]);
+                        if (valuessplit[i] != "")
+                        {
+                            optionvalueslist.Add(valuessplit[i]);
+                        }
                     }
                     optionvalueslist.Sort();
 
@@ -224,7 +228,7 @@ namespace ObleZa.SilentHunter5
                 loadedvalueslist.Sort();
                 for (int i = 0; i < optionvalueslist.Count; i++)
                 {
-                    if (optionvalueslist[i] != loadedvalueslist[i].Split(new char[] { '=' })[0])
+                    if (optionvalueslist[i] != loadedvalueslist[i].Split(new char[] { '=' })[0].Trim())
                     {
                         enableaccept = true;
                         break;

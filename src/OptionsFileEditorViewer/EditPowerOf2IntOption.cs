@@ -92,6 +92,10 @@ namespace ObleZa.SilentHunter5
         }
         private void tbPowerOf2Int_Leave(object sender, EventArgs e)
         {
+            if (this.ActiveControl == this.btnCancel)
+            {
+                return;
+            }
             try
             {
                 int num = Convert.ToInt32(this.tbPowerOf2Int.Text);
